@@ -10,7 +10,6 @@ using System.Windows.Media.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
 using Shell32;
-using EMRegSysLib;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Diagnostics;
@@ -864,6 +863,15 @@ namespace Win8StartMenu
         //TV Recordings - Library
         public void cm_RightPanel_TVRecords_Library_Click(object sender, RoutedEventArgs e)
         {
+            string sFolder = null;
+            try
+            {
+                SHGetKnownFolderPath(new Guid("{1A6FDBA2-F42D-4358-A798-B74D745926C5}"), 0, IntPtr.Zero, out sFolder);
+            }
+            catch (Exception)
+            { }
+
+            OpenPath(sFolder);
         }
 
         public void cm_RightPanel_TVRecords_OnDesktop_Click(object sender, RoutedEventArgs e)

@@ -29,16 +29,22 @@ namespace Win8StartMenu
                 dlg.Filter = filter;
                 if (dlg.ShowDialog() != true) return;
                 FileInfo fi = new FileInfo(dlg.FileName);
-                string OS_USER_IMAGE_PATH = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Engelmann Media\Win8Starter\";
+                Directory.CreateDirectory(OS_USER_IMAGE_PATH);
                 fi.CopyTo(OS_USER_IMAGE_PATH + "user.accountpicture", true);
             }
             catch (Exception) { }
+            LoadUserPicture();
+        }
+
+        private void LoadUserPicture()
+        {
             try
             {
-                string imagePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\" + "Ralbevel Media\\Win8Starter\\user.accountpicture";
+                string imagePath = OS_USER_IMAGE_PATH + "user.accountpicture";
                 BitmapImage newImg = new BitmapImage();
                 newImg.BeginInit();
                 newImg.CacheOption = BitmapCacheOption.OnLoad;
+                newImg.CreateOptions = BitmapCreateOptions.IgnoreImageCache;
                 newImg.UriSource = new Uri(imagePath);
                 newImg.EndInit();
                 imgUserLogo.Source = newImg;

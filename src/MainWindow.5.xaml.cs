@@ -282,9 +282,10 @@ namespace Win8StartMenu
             }
         }
 
-        private bool ListContains(ListView list, string path)
+        /// <summary>The list's entry for the path, or null.</summary>
+        private ListViewItem FindListItem(ListView list, string path)
         {
-            return list.Items.Cast<ListViewItem>().Any(item => string.Equals(item.Tag.ToString(), path, StringComparison.OrdinalIgnoreCase));
+            return list.Items.Cast<ListViewItem>().FirstOrDefault(item => string.Equals(item.Tag.ToString(), path, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
@@ -292,12 +293,10 @@ namespace Win8StartMenu
         /// </summary>
         private void SaveRecentFile(string path)
         {
-            foreach (ListViewItem item in listboxRecentPrograms.Items.Cast<ListViewItem>().ToList())
+            ListViewItem known = FindListItem(listboxRecentPrograms, path);
+            if (known != null)
             {
-                if (string.Equals(item.Tag.ToString(), path, StringComparison.OrdinalIgnoreCase))
-                {
-                    listboxRecentPrograms.Items.Remove(item);
-                }
+                listboxRecentPrograms.Items.Remove(known);
             }
 
             listboxRecentPrograms.Items.Insert(0, CreateListItem(path));
@@ -348,7 +347,7 @@ namespace Win8StartMenu
 
             foreach (string path in (string[])e.Data.GetData(DataFormats.FileDrop))
             {
-                if (!ListContains(listboxUserPrograms, path))
+                if (FindListItem(listboxUserPrograms, path) == null)
                 {
                     listboxUserPrograms.Items.Add(CreateListItem(path));
                 }

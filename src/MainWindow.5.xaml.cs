@@ -49,20 +49,20 @@ namespace Win8StartMenu
         {
             this.InitializeComponent();
 
-            // Every hover timer waits as long as the system waits before it opens a submenu.
-            TimeSpan delay = TimeSpan.FromMilliseconds(SystemParameters.MenuShowDelay);
+            timerMouseOverMainBtn = CreateHoverTimer(timerMouseOverMainBtn_Tick);
+            timerMouseOverShutdown = CreateHoverTimer(timerMouseOverShutdown_Tick);
+            timerMouseOverProgramsBtn = CreateHoverTimer(timerMouseOverProgramsBtn_Tick);
+            timerMouseOverBackBtn = CreateHoverTimer(timerMouseOverBackBtn_Tick);
+        }
 
-            timerMouseOverMainBtn = new DispatcherTimer { Interval = delay };
-            timerMouseOverMainBtn.Tick += new EventHandler(timerMouseOverMainBtn_Tick);
-
-            timerMouseOverShutdown = new DispatcherTimer { Interval = delay };
-            timerMouseOverShutdown.Tick += new EventHandler(timerMouseOverShutdown_Tick);
-
-            timerMouseOverProgramsBtn = new DispatcherTimer { Interval = delay };
-            timerMouseOverProgramsBtn.Tick += new EventHandler(timerMouseOverProgramsBtn_Tick);
-
-            timerMouseOverBackBtn = new DispatcherTimer { Interval = delay };
-            timerMouseOverBackBtn.Tick += new EventHandler(timerMouseOverBackBtn_Tick);
+        /// <summary>
+        /// A hover timer: it waits as long as the system waits before it opens a submenu.
+        /// </summary>
+        private DispatcherTimer CreateHoverTimer(EventHandler tick)
+        {
+            DispatcherTimer timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(SystemParameters.MenuShowDelay) };
+            timer.Tick += tick;
+            return timer;
         }
 
         #region Win32

@@ -167,6 +167,10 @@ namespace Win8StartMenu
 
         private void subitem_PreviewMouseRightButtonUp(object sender, MouseButtonEventArgs e)
         {
+            // The event tunnels through every ancestor item first; only the clicked item shows its menu.
+            if (e.Source != sender)
+                return;
+
             try
             {
                 System.Windows.Controls.MenuItem m = (System.Windows.Controls.MenuItem)sender;
@@ -697,14 +701,15 @@ namespace Win8StartMenu
             try
             {
                 // https://msdn.microsoft.com/en-us/library/dd378430(v=vs.85).aspx
-                // PublicRecordedTV 1A6FDBA2-F42D-4358-A798-B74D745926C5
+                // RecordedTVLibrary 1A6FDBA2-F42D-4358-A798-B74D745926C5
                 int p = SHGetKnownFolderPath(new Guid("1A6FDBA2-F42D-4358-A798-B74D745926C5"), 0, IntPtr.Zero, out path);
             }
             catch (Exception) { }
 
             if ((ExpandPath_TVRecords.Visibility == Visibility.Visible) && (sender == btnMain_TVRecords))
             {
-                CreateContextMenuBrowser(path);
+                // The library is no folder; the menu browses the public Recorded TV folder, as the hover does.
+                CreateContextMenuBrowser(Environment.GetFolderPath(Environment.SpecialFolder.CommonVideos).ToLower().Replace("videos", "Recorded TV"));
                 return;
             }
             OpenPath(path, false);

@@ -1025,7 +1025,7 @@ namespace Win8StartMenu
         //Control Panel
         public void cm_RightPanel_ControlPanel_OnDesktop_Click(object sender, RoutedEventArgs e)
         {
-            ShowOnDesktop("control.exe");
+            ShowOnDesktop(Environment.GetFolderPath(Environment.SpecialFolder.System) + @"\control.exe");
         }
 
         public void cm_RightPanel_CMD_AsAdmin_Click(object sender, RoutedEventArgs e)

@@ -560,14 +560,6 @@ namespace Win8StartMenu
             {
             }
 
-            // The sort descriptions stay on the item view, so the subfolders added below are also
-            // placed by Header, mixed in among the files rather than appended after them.
-            if (bSortPrograms)
-            {
-                // Sort
-                foldersItem.Items.SortDescriptions.Clear();
-                foldersItem.Items.SortDescriptions.Add(new System.ComponentModel.SortDescription("Header", System.ComponentModel.ListSortDirection.Ascending));
-            }
             #endregion
 
             #region CommonPrograms subfolders
@@ -655,6 +647,15 @@ namespace Win8StartMenu
             {
             }
             #endregion
+
+            // Set after the last item is added: the item view sorts only when its sort
+            // descriptions change, so files and subfolders of both roots come out by Header.
+            if (bSortPrograms)
+            {
+                // Sort
+                foldersItem.Items.SortDescriptions.Clear();
+                foldersItem.Items.SortDescriptions.Add(new System.ComponentModel.SortDescription("Header", System.ComponentModel.ListSortDirection.Ascending));
+            }
         }
 
         /// <summary>
@@ -834,14 +835,6 @@ namespace Win8StartMenu
                 {
                 }
 
-                // Applied after the files so that the subfolders added next are sorted in among
-                // them.
-                if (bSortPrograms)
-                {
-                    // Sort
-                    item.Items.SortDescriptions.Clear();
-                    item.Items.SortDescriptions.Add(new System.ComponentModel.SortDescription("Header", System.ComponentModel.ListSortDirection.Ascending));
-                }            
                 #endregion
 
                 #region Common Programs Subfolders
@@ -926,6 +919,14 @@ namespace Win8StartMenu
                 {
                 }
                 #endregion
+
+                // Applied after the subfolders so that they are sorted in among the files.
+                if (bSortPrograms)
+                {
+                    // Sort
+                    item.Items.SortDescriptions.Clear();
+                    item.Items.SortDescriptions.Add(new System.ComponentModel.SortDescription("Header", System.ComponentModel.ListSortDirection.Ascending));
+                }            
             }
         }
         #endregion

@@ -167,8 +167,8 @@ namespace Win8StartMenu
 
         private void subitem_PreviewMouseRightButtonUp(object sender, MouseButtonEventArgs e)
         {
-            // The event tunnels through every ancestor item first; only the clicked item shows its menu.
-            if (e.Source != sender)
+            // The event tunnels through every ancestor item first; only the item that holds the element hit shows its menu.
+            if (ItemsControl.ContainerFromElement(null, (DependencyObject)e.OriginalSource) != sender)
                 return;
 
             try

@@ -100,6 +100,7 @@ namespace Win8StartMenu
                         SHGetFileInfo(fi.FullName, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), SHGFI_ICON | SHGFI_SMALLICON);
 
                         var bitmap = System.Drawing.Icon.FromHandle(shinfo.hIcon).ToBitmap();
+                        DestroyIcon(shinfo.hIcon);
 
                         using (var memory = new MemoryStream())
                         {
@@ -284,6 +285,7 @@ namespace Win8StartMenu
                             SHGetFileInfo(fi.FullName, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), SHGFI_ICON | SHGFI_SMALLICON);
 
                             var bitmap = System.Drawing.Icon.FromHandle(shinfo.hIcon).ToBitmap();
+                            DestroyIcon(shinfo.hIcon);
 
                             using (var memory = new MemoryStream())
                             {
@@ -388,6 +390,7 @@ namespace Win8StartMenu
                                 SHGetFileInfo(current.FullName, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), SHGFI_ICON | SHGFI_SMALLICON);
 
                                 var bitmap = System.Drawing.Icon.FromHandle(shinfo.hIcon).ToBitmap();
+                                DestroyIcon(shinfo.hIcon);
 
                                 using (var memory = new MemoryStream())
                                 {
@@ -496,6 +499,7 @@ namespace Win8StartMenu
         public void RunStoryboardBackgroundOut()
         {
             Storyboard sb = this.FindResource("StoryboardBackgroundOut") as Storyboard;
+            sb.Completed -= new EventHandler(StoryboardBackgroundOut_Completed);
             sb.Completed += new EventHandler(StoryboardBackgroundOut_Completed);
             sb.Begin();
         }
@@ -507,6 +511,7 @@ namespace Win8StartMenu
         public void RunStoryboardBackgroundIn()
         {
             Storyboard sb = this.FindResource("StoryboardBackgroundIn") as Storyboard;
+            sb.Completed -= new EventHandler(StoryboardBackgroundIn_Completed);
             sb.Completed += new EventHandler(StoryboardBackgroundIn_Completed);
             sb.Begin();
         }

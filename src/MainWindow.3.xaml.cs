@@ -58,6 +58,7 @@ namespace Win8StartMenu
 
                             // convert icon to BitmapImage
                             System.Drawing.Bitmap bitmap = System.Drawing.Icon.FromHandle(shinfo.hIcon).ToBitmap();
+                            DestroyIcon(shinfo.hIcon);
 
                             using (MemoryStream memory = new MemoryStream())
                             {
@@ -953,12 +954,12 @@ namespace Win8StartMenu
 
                 foreach (FileInfo file in di.GetFiles())
                 {
-                    file.Delete();
+                    try { file.Delete(); } catch (Exception) { }
                 }
 
                 foreach (DirectoryInfo dir in di.GetDirectories())
                 {
-                    dir.Delete(true);
+                    try { dir.Delete(true); } catch (Exception) { }
                 }
             }
             catch (Exception)

@@ -93,6 +93,9 @@ namespace Win8StartMenu
         public static extern bool WTSDisconnectSession(IntPtr hServer, int sessionId, bool bWait);
 
         [DllImport("user32.dll")]
+        public static extern bool DestroyIcon(IntPtr hIcon);
+
+        [DllImport("user32.dll")]
         private static extern IntPtr GetForegroundWindow();
 
         [DllImport("user32.dll")]

@@ -101,12 +101,11 @@ namespace Win8StartMenu
             #endregion
 
             #region My Pictures
-            // Every subfolder of Pictures is included. GetFiles sits outside any try here, so if
-            // it throws, SearchFiles ends at this point. The catch in textSearchString_TextChanged
-            // swallows the exception, and the items added so far stay in the list.
+            // Every subfolder of Pictures is included. FindMatchingFiles reads one folder at a time,
+            // so a folder that cannot be read is skipped and the rest, Documents too, are searched.
             dirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures));
             files = null;
-            files = dirInfo.GetFiles("*.*", SearchOption.AllDirectories);
+            files = FindMatchingFiles(dirInfo.FullName).ToArray();
 
             if (files != null)
             {
@@ -142,7 +141,7 @@ namespace Win8StartMenu
             // Same filter and item shape as Pictures, applied recursively to the Music folder.
             dirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.MyMusic));
             files = null;
-            files = dirInfo.GetFiles("*.*", SearchOption.AllDirectories);
+            files = FindMatchingFiles(dirInfo.FullName).ToArray();
 
             if (files != null)
             {
@@ -178,7 +177,7 @@ namespace Win8StartMenu
             // Same filter and item shape again, applied recursively to the Videos folder.
             dirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.MyVideos));
             files = null;
-            files = dirInfo.GetFiles("*.*", SearchOption.AllDirectories);
+            files = FindMatchingFiles(dirInfo.FullName).ToArray();
 
             if (files != null)
             {
@@ -216,7 +215,7 @@ namespace Win8StartMenu
             // Clearing before adding keeps repeated searches from piling a second copy of the sort
             // key onto the same list.
             listboxSearchFiles.Items.SortDescriptions.Clear();
-            listboxSearchFiles.Items.SortDescriptions.Add(new System.ComponentModel.SortDescription("Header", System.ComponentModel.ListSortDirection.Ascending));
+            listboxSearchFiles.Items.SortDescriptions.Add(new System.ComponentModel.SortDescription("Content", System.ComponentModel.ListSortDirection.Ascending));
         }
         #endregion
 

@@ -61,6 +61,7 @@ namespace Win8StartMenu
             {
                 p.Start();
             }catch{ }
+            p.Dispose();
         }
     }
 }

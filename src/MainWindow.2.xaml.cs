@@ -112,9 +112,7 @@ namespace Win8StartMenu
                             bitmapImage.StreamSource = memory;
                             bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                             bitmapImage.EndInit();
-                            System.Windows.Controls.Image ii = new System.Windows.Controls.Image { Source = bitmapImage };
-
-                            m.Icon = ii;
+                            m.Icon = new System.Windows.Controls.Image { Source = bitmapImage };
 
                             memory.Dispose();
                             bitmap.Dispose();
@@ -134,13 +132,11 @@ namespace Win8StartMenu
                         itemDisplayName = itemDisplayName.Remove(fi.Name.Length - fi.Extension.Length);
                     }
 
-                    string itemDisplayNameFalse = itemDisplayName;
-
                     try
                     {
                         itemDisplayName = GetDisplayName(fi.FullName);
                     }
-                    catch (Exception) { itemDisplayName = itemDisplayNameFalse; }
+                    catch (Exception) { }
 
                     #endregion
 
@@ -297,9 +293,7 @@ namespace Win8StartMenu
                                 bitmapImage.StreamSource = memory;
                                 bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                                 bitmapImage.EndInit();
-                                System.Windows.Controls.Image ii = new System.Windows.Controls.Image { Source = bitmapImage };
-
-                                m.Icon = ii;
+                                m.Icon = new System.Windows.Controls.Image { Source = bitmapImage };
 
                                 memory.Dispose();
                                 bitmap.Dispose();
@@ -319,13 +313,11 @@ namespace Win8StartMenu
                             itemDisplayName = itemDisplayName.Remove(fi.Name.Length - fi.Extension.Length);
                         }
 
-                        string itemDisplayNameFalse = itemDisplayName;
-
                         try
                         {
                             itemDisplayName = GetDisplayName(fi.FullName);
                         }
-                        catch (Exception) { itemDisplayName = itemDisplayNameFalse; }
+                        catch (Exception) { }
 
                         #endregion
 
@@ -402,9 +394,7 @@ namespace Win8StartMenu
                                     bitmapImage.StreamSource = memory;
                                     bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                                     bitmapImage.EndInit();
-                                    System.Windows.Controls.Image ii = new System.Windows.Controls.Image { Source = bitmapImage };
-
-                                    m.Icon = ii;
+                                    m.Icon = new System.Windows.Controls.Image { Source = bitmapImage };
 
                                     memory.Dispose();
                                     bitmap.Dispose();

@@ -52,9 +52,7 @@ namespace Win8StartMenu
                         {
                             SHFILEINFO shinfo = new SHFILEINFO();
 
-                            IntPtr h = IntPtr.Zero;
-                            // SHGFI_ICON | SHGFI_SMALLICON
-                            h = SHGetFileInfo(subDir.FullName, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), 0x101u);
+                            SHGetFileInfo(subDir.FullName, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), SHGFI_ICON | SHGFI_SMALLICON);
 
                             // convert icon to BitmapImage
                             System.Drawing.Bitmap bitmap = System.Drawing.Icon.FromHandle(shinfo.hIcon).ToBitmap();
@@ -389,7 +387,7 @@ namespace Win8StartMenu
             rectLogo.Visibility = System.Windows.Visibility.Hidden;
             borderLogo.Visibility = System.Windows.Visibility.Hidden;
 
-            #region crashfix_47
+            #region Get Icon
 
             using (IconExtractor ie = new IconExtractor(Environment.GetFolderPath(Environment.SpecialFolder.System) + @"\taskmgr.exe"))
             {
@@ -461,7 +459,7 @@ namespace Win8StartMenu
             rectLogo.Visibility = System.Windows.Visibility.Hidden;
             borderLogo.Visibility = System.Windows.Visibility.Hidden;
 
-            #region crashfix_51
+            #region Get Icon
 
             using (IconExtractor ie = new IconExtractor(Environment.GetFolderPath(Environment.SpecialFolder.Windows) + @"\regedit.exe"))
             {
@@ -533,7 +531,7 @@ namespace Win8StartMenu
             rectLogo.Visibility = System.Windows.Visibility.Hidden;
             borderLogo.Visibility = System.Windows.Visibility.Hidden;
 
-            #region crashfix_42
+            #region Get Icon
 
             using (IconExtractor ie = new IconExtractor(Environment.GetFolderPath(Environment.SpecialFolder.System) + @"\cmd.exe"))
             {

@@ -62,8 +62,7 @@ namespace Win8StartMenu
             // Only files directly in the profile folder are read here, not its subfolders; the
             // media folders below are read recursively instead.
             DirectoryInfo dirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile));
-            FileInfo[] files = null;
-            files = dirInfo.GetFiles("*.*", SearchOption.TopDirectoryOnly);
+            FileInfo[] files = dirInfo.GetFiles("*.*", SearchOption.TopDirectoryOnly);
 
             if (files != null)
             {
@@ -82,12 +81,7 @@ namespace Win8StartMenu
                             // The full path goes in Tag and only the bare name is shown, so later
                             // handlers can open the file without searching for it again.
                             Item.Tag = file.FullName;
-                            var name = file.Name;
-                            string header;
-
-                            header = name;
-
-                            Item.Content = header;
+                            Item.Content = file.Name;
                             Item.Margin = new Thickness(4, 4, 4, 4);
 
                             listboxSearchFiles.Items.Add(Item);
@@ -104,7 +98,6 @@ namespace Win8StartMenu
             // Every subfolder of Pictures is included. FindMatchingFiles reads one folder at a time,
             // so a folder that cannot be read is skipped and the rest, Documents too, are searched.
             dirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures));
-            files = null;
             files = FindMatchingFiles(dirInfo.FullName).ToArray();
 
             if (files != null)
@@ -119,12 +112,7 @@ namespace Win8StartMenu
                         {
                             System.Windows.Controls.ListViewItem Item = new System.Windows.Controls.ListViewItem();
                             Item.Tag = file.FullName;
-                            var name = file.Name;
-                            string header;
-
-                            header = name;
-
-                            Item.Content = header;
+                            Item.Content = file.Name;
                             Item.Margin = new Thickness(4, 4, 4, 4);
 
                             listboxSearchFiles.Items.Add(Item);
@@ -140,7 +128,6 @@ namespace Win8StartMenu
             #region My Music
             // Same filter and item shape as Pictures, applied recursively to the Music folder.
             dirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.MyMusic));
-            files = null;
             files = FindMatchingFiles(dirInfo.FullName).ToArray();
 
             if (files != null)
@@ -155,12 +142,7 @@ namespace Win8StartMenu
                         {
                             System.Windows.Controls.ListViewItem Item = new System.Windows.Controls.ListViewItem();
                             Item.Tag = file.FullName;
-                            var name = file.Name;
-                            string header;
-
-                            header = name;
-
-                            Item.Content = header;
+                            Item.Content = file.Name;
                             Item.Margin = new Thickness(4, 4, 4, 4);
 
                             listboxSearchFiles.Items.Add(Item);
@@ -176,7 +158,6 @@ namespace Win8StartMenu
             #region My Videos
             // Same filter and item shape again, applied recursively to the Videos folder.
             dirInfo = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.MyVideos));
-            files = null;
             files = FindMatchingFiles(dirInfo.FullName).ToArray();
 
             if (files != null)
@@ -191,12 +172,7 @@ namespace Win8StartMenu
                         {
                             System.Windows.Controls.ListViewItem Item = new System.Windows.Controls.ListViewItem();
                             Item.Tag = file.FullName;
-                            var name = file.Name;
-                            string header;
-
-                            header = name;
-
-                            Item.Content = header;
+                            Item.Content = file.Name;
                             Item.Margin = new Thickness(4, 4, 4, 4);
 
                             listboxSearchFiles.Items.Add(Item);
@@ -274,7 +250,7 @@ namespace Win8StartMenu
                         // Fallback caption is the file name minus its extension: "Notepad.lnk" has
                         // length 11 and extension ".lnk" of length 4, so Remove(7) leaves
                         // "Notepad".
-                        name = name.Remove(file.Name.Length - file.Extension.Length); ;
+                        name = name.Remove(file.Name.Length - file.Extension.Length);
 
                         #region Get System Name for Shortcut
                         try
@@ -292,8 +268,6 @@ namespace Win8StartMenu
                         {
                             TreeViewItem Item = new System.Windows.Controls.TreeViewItem();
 
-                            var header = file.Name;
-                            header = header.Remove(file.Name.Length - file.Extension.Length);
                             Item.Header = name;  
                             // Tag keeps the full path; foldersItem_Click, foldersItem_RightClick
                             // and the duplicate checks all read it from here.
@@ -346,7 +320,7 @@ namespace Win8StartMenu
                         }
 
                         var name = file.Name;
-                        name = name.Remove(file.Name.Length - file.Extension.Length); ;
+                        name = name.Remove(file.Name.Length - file.Extension.Length);
 
                         #region Get System Name for Shortcut
                         try
@@ -362,8 +336,6 @@ namespace Win8StartMenu
                         {
                             TreeViewItem Item = new System.Windows.Controls.TreeViewItem();
 
-                            var header = file.Name;
-                            header = header.Remove(file.Name.Length - file.Extension.Length);
                             Item.Header = name;
                             Item.Tag = file.FullName;
                             Item.FontWeight = System.Windows.FontWeights.Normal;
@@ -427,7 +399,7 @@ namespace Win8StartMenu
                         }
 
                         var name = file.Name;
-                        name = name.Remove(file.Name.Length - file.Extension.Length); ;
+                        name = name.Remove(file.Name.Length - file.Extension.Length);
 
                         #region Get System Name for Shortcut
                         try
@@ -443,8 +415,6 @@ namespace Win8StartMenu
                         {
                             TreeViewItem Item = new System.Windows.Controls.TreeViewItem();
 
-                            var header = file.Name;
-                            header = header.Remove(file.Name.Length - file.Extension.Length);
                             Item.Header = name;
                             Item.Tag = file.FullName;
                             Item.FontWeight = System.Windows.FontWeights.Normal;
@@ -505,7 +475,7 @@ namespace Win8StartMenu
                         }
 
                         var name = file.Name;
-                        name = name.Remove(file.Name.Length - file.Extension.Length); ;
+                        name = name.Remove(file.Name.Length - file.Extension.Length);
 
                         #region Get System Name for Shortcut
                         try
@@ -521,8 +491,6 @@ namespace Win8StartMenu
                         {
                             TreeViewItem Item = new System.Windows.Controls.TreeViewItem();
 
-                            var header = file.Name;
-                            header = header.Remove(file.Name.Length - file.Extension.Length);
                             Item.Header = name;
                             Item.Tag = file.FullName;
                             Item.FontWeight = System.Windows.FontWeights.Normal;
@@ -713,7 +681,7 @@ namespace Win8StartMenu
                             }
 
                             var name = file.Name;
-                            name = name.Remove(file.Name.Length - file.Extension.Length); ;
+                            name = name.Remove(file.Name.Length - file.Extension.Length);
 
                             #region Get System Name for Shortcut
                             try
@@ -729,9 +697,8 @@ namespace Win8StartMenu
                             {
                                 TreeViewItem subItem = new System.Windows.Controls.TreeViewItem();
                                                                
-                                var header = name;
-                                subItem.Header = header;
-                                subItem.Tag = file.FullName.ToString();
+                                subItem.Header = name;
+                                subItem.Tag = file.FullName;
                                 subItem.FontWeight = System.Windows.FontWeights.Normal;
 
                                 if (info != null && info.Length > 0)
@@ -778,7 +745,7 @@ namespace Win8StartMenu
                             }
 
                             var name = file.Name;
-                            name = name.Remove(file.Name.Length - file.Extension.Length); ;
+                            name = name.Remove(file.Name.Length - file.Extension.Length);
 
                             #region Get System Name for Shortcut
                             try
@@ -794,9 +761,8 @@ namespace Win8StartMenu
                             {
                                 TreeViewItem subItem = new System.Windows.Controls.TreeViewItem();
 
-                                var header = name;
-                                subItem.Header = header;
-                                subItem.Tag = file.FullName.ToString();                              
+                                subItem.Header = name;
+                                subItem.Tag = file.FullName;                              
                                 subItem.FontWeight = System.Windows.FontWeights.Normal;
 
                                 if (info != null && info.Length > 0)
